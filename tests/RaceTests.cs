@@ -42,12 +42,9 @@ public class RaceTests : GameTest {
 		return Enumerable.Range (1, 4).Select (i => string.Format (format, Ordinals [i - 1], i)).ToArray ();
 	}
 
-	bool ControllersOn () {
-		return manager.PlayerCars.All (car => car.GetComponent<RCC_CarControllerV3> ().enabled) && manager.AICars.All (car => car.GetComponent<RCC_AICarController> ().enabled);
-	}
-
-	bool ControllersOff () {
-		return manager.PlayerCars.All (car => !car.GetComponent<RCC_CarControllerV3> ().enabled) && manager.AICars.All (car => !car.GetComponent<RCC_AICarController> ().enabled);
+	// Whether all eight car controllers are on, or all off.
+	bool Controllers (bool on) {
+		return manager.PlayerCars.All (car => car.GetComponent<RCC_CarControllerV3> ().enabled == on) && manager.AICars.All (car => car.GetComponent<RCC_AICarController> ().enabled == on);
 	}
 
 	string[] InterstitialsShown () {
@@ -62,7 +59,7 @@ public class RaceTests : GameTest {
 		Race ();
 		Assert.Equal ((0, 0, 0, 0), (CarPositions.Playercounter, AICar01Counter.AI01counter, AICar02Counter.AI02counter, AICar03Counter.AI03counter));
 		Assert.Equal ("AnimatedCam", string.Join (" ", typeof (Manager).GetFields ().Where (f => f.FieldType == typeof (GameObject)).Select (f => (GameObject)f.GetValue (manager)).Where (o => o.activeSelf).Select (o => o.name)));
-		Assert.True (ControllersOff ());
+		Assert.True (Controllers (false));
 		Assert.Equal ("GameManager_Small", Banners ());
 		Assert.Equal ((false, true), (RCC_Settings.instance.useSteeringWheelForSteering, RCC_Settings.instance.useAccelerometerForSteering));
 		Assert.False (Manager.IsTild);
@@ -72,11 +69,11 @@ public class RaceTests : GameTest {
 	public void TheCountdownTurnsTheControllersAndTheRccCameraOnAfterThreeSeconds () {
 		Race ();
 		Engine.Frames (87);
-		Assert.True (ControllersOff ());
+		Assert.True (Controllers (false));
 		Assert.Equal ("AnimatedCam", On ("AnimatedCam", "CamRCC"));
 		// The count ends in frame 91; Manager, before Counting in the scene, sees it in frame 92.
 		Engine.Frames (3);
-		Assert.True (ControllersOn ());
+		Assert.True (Controllers (true));
 		Assert.Equal ("CamRCC", On ("AnimatedCam", "CamRCC"));
 	}
 
