@@ -92,6 +92,11 @@ public static class Engine {
 		}
 	}
 
+	// The running scene's object of that name.
+	public static GameObject Find (string name) {
+		return scene.Find (o => o.name == name);
+	}
+
 	// A car or a checkpoint, with the collider that its triggers report.
 	public static GameObject Body (string name, string tag, bool active = true) {
 		GameObject body = Create (name, active);

@@ -44,7 +44,7 @@ public static class Program {
 		TouchControlsKit.InputManager.device = (controlName, axisName) => controlName == "Touchpad" && axisName == "Mouse X" ? 2f : 0f;
 		Engine.Frames (15);
 		TouchControlsKit.InputManager.device = (controlName, axisName) => 0f;
-		Engine.Show ("touchpad drag for 15 frames: orbit camera at " + Engine.scene.Find (o => o.name == "OrbitCamera").transform.position + ", police light at " + Engine.scene.Find (o => o.name == "PoliceLight").transform.position);
+		Engine.Show ("touchpad drag for 15 frames: orbit camera at " + Engine.Find ("OrbitCamera").transform.position + ", police light at " + Engine.Find ("PoliceLight").transform.position);
 
 		Engine.Pass (manager.PlayerCars [2], 3);
 		Engine.Pass (manager.AICars [0], 2);

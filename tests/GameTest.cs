@@ -47,13 +47,9 @@ public abstract class GameTest : IDisposable {
 		TouchControlsKit.InputManager.device = (controlName, axisName) => 0f;
 	}
 
-	protected static GameObject Find (string name) {
-		return Engine.scene.Find (o => o.name == name);
-	}
-
 	// The names among these whose objects are on, in the given order.
 	protected static string On (params string[] names) {
-		return string.Join (" ", names.Where (name => Find (name).activeSelf));
+		return string.Join (" ", names.Where (name => Engine.Find (name).activeSelf));
 	}
 
 	protected static string Banners () {

@@ -19,13 +19,17 @@ public class RaceTests : GameTest {
 		manager.gameObject.SendMessage ("OnTriggerEnter", manager.PlayerCars [0].GetComponent<Collider> ());
 	}
 
-	// The cars pass their checkpoints, the player finishes, and 92 frames pass: the complete panel
-	// shows after 3 s, and the rewards come a frame later.
-	void Standings (int player, int ai1, int ai2, int ai3) {
+	void Checkpoints (int player, int ai1, int ai2, int ai3) {
 		Engine.Pass (manager.PlayerCars [0], player);
 		Engine.Pass (manager.AICars [0], ai1);
 		Engine.Pass (manager.AICars [1], ai2);
 		Engine.Pass (manager.AICars [2], ai3);
+	}
+
+	// The cars pass their checkpoints, the player finishes, and 92 frames pass: the complete panel
+	// shows after 3 s, and the rewards come a frame later.
+	void Standings (int player, int ai1, int ai2, int ai3) {
+		Checkpoints (player, ai1, ai2, ai3);
 		Finish ();
 		Engine.Frames (92);
 	}
@@ -122,10 +126,7 @@ public class RaceTests : GameTest {
 	public void StandingsFollowTheCheckpointCountersWithTiesBrokenForThePlayerThenTheLowerAi (int player, int ai1, int ai2, int ai3, int place, int ai1Place, int ai2Place, int ai3Place) {
 		Manager.Car01Selected = true;
 		Race ();
-		Engine.Pass (manager.PlayerCars [0], player);
-		Engine.Pass (manager.AICars [0], ai1);
-		Engine.Pass (manager.AICars [1], ai2);
-		Engine.Pass (manager.AICars [2], ai3);
+		Checkpoints (player, ai1, ai2, ai3);
 		Engine.Frames (1);
 		Assert.Equal (Ordinals [place - 1] + "Place", On (Names ("{0}Place")));
 		Assert.Equal ("AI1" + Ordinals [ai1Place - 1] + "Position AI2" + Ordinals [ai2Place - 1] + "Position AI3" + Ordinals [ai3Place - 1] + "Position", On (Names ("AI1{0}Position").Concat (Names ("AI2{0}Position")).Concat (Names ("AI3{0}Position")).ToArray ()));
