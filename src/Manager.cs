@@ -1716,7 +1716,7 @@ public class Manager : MonoBehaviour {
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 
-			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,260), admob.AdPosition.BOTTOM_LEFT, 0, "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", "GameManager_Large");
+			admob.Admob.Instance().removeNativeBanner ("GameManager_Large");
 			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,80), admob.AdPosition.TOP_LEFT, 0, "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", "GameManager_Small");
 
 		}
