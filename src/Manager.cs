@@ -530,9 +530,7 @@ public class Manager : MonoBehaviour {
 
 		}
 
-		// {00} is format index 0 with no format string, so the number prints as-is. Example: 300
-		// gives "Prize Money:$ 300".
-		PrizeMoneyText.text = string.Format("Prize Money:$ {00}",PrizeMoney);
+		PrizeMoneyText.text = string.Format("Prize Money:$ {0}",PrizeMoney);
 
 		if (racecompleted) {
 
