@@ -46,7 +46,7 @@ public class Manager : MonoBehaviour {
 	public static bool once;
 
 	public bool camon = false;
-	bool oncee;
+	bool interstitialShown;
 	bool native;
 
 	public static bool first;
@@ -147,7 +147,7 @@ public class Manager : MonoBehaviour {
 		second = false;
 		third = false;
 		fourth = false;
-		oncee = false;
+		interstitialShown = false;
 
 		once = false;
 
@@ -312,17 +312,17 @@ public class Manager : MonoBehaviour {
 				PlayerPrefs.SetInt ("Level07",1);
 			}
 
-			// oncee allows one interstitial per scene. It is shared with PauseButton, so an ad
-			// shown on pause means none at the finish. The AdMob branch does not set oncee, so it
-			// is tried again on later frames.
-			if (!oncee) {
+			// interstitialShown allows one interstitial per scene. It is shared with PauseButton, so
+			// an ad shown on pause means none at the finish. The AdMob branch does not set
+			// interstitialShown, so it is tried again on later frames.
+			if (!interstitialShown) {
 
 				if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
 					UnityEngine.Advertisements.Advertisement.Show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (Heyzap.HZInterstitialAd.isAvailable ()) {
 					Heyzap.HZInterstitialAd.show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (admob.Admob.Instance().isInterstitialReady()) {
 					admob.Admob.Instance().showInterstitial();
 
@@ -360,14 +360,14 @@ public class Manager : MonoBehaviour {
 				PlayerPrefs.SetInt ("Level07",1);
 			}
 
-			if (!oncee) {
+			if (!interstitialShown) {
 
 				if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
 					UnityEngine.Advertisements.Advertisement.Show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (Heyzap.HZInterstitialAd.isAvailable ()) {
 					Heyzap.HZInterstitialAd.show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (admob.Admob.Instance().isInterstitialReady()) {
 					admob.Admob.Instance().showInterstitial();
 
@@ -386,15 +386,15 @@ public class Manager : MonoBehaviour {
 		else if (third || fourth) {
 
 			Level_Unlock.SetActive (true);
-			if (!oncee) {
+			if (!interstitialShown) {
 
 
 				if (Heyzap.HZInterstitialAd.isAvailable ()) {
 					Heyzap.HZInterstitialAd.show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
 					UnityEngine.Advertisements.Advertisement.Show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (admob.Admob.Instance().isInterstitialReady()) {
 					admob.Admob.Instance().showInterstitial();
 				} 
@@ -1692,16 +1692,16 @@ public class Manager : MonoBehaviour {
 			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,260), admob.AdPosition.BOTTOM_LEFT, 0, "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", "GameManager_Large");
 			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,80), admob.AdPosition.TOP_LEFT, 0, "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", "GameManager_Small");
 
-			// This shares oncee with the finish ads, so at most one of Unity Ads or Heyzap shows
-			// per scene through either path.
-			if (!oncee) {
+			// This shares interstitialShown with the finish ads, so at most one of Unity Ads or
+			// Heyzap shows per scene through either path.
+			if (!interstitialShown) {
 
 				if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
 					UnityEngine.Advertisements.Advertisement.Show ();
-					oncee = true;
+					interstitialShown = true;
 				} else if (Heyzap.HZInterstitialAd.isAvailable ()) {
 					Heyzap.HZInterstitialAd.show ();
-					oncee = true;
+					interstitialShown = true;
 				} 
 				else if (admob.Admob.Instance().isInterstitialReady()) {
 					admob.Admob.Instance().showInterstitial();
